@@ -11,7 +11,18 @@ static class Play
 
     public static string Taps(int count) => string.Join("\n", Enumerable.Repeat("tap GhostOne tussayimi", count));
 
-    public static string[] Fresh(params string[] commands) => In(Directory.CreateTempSubdirectory().FullName, commands);
+    public static string[] Fresh(params string[] commands)
+    {
+        string folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            return In(folder, commands);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
 
     /// <summary>Starts the example in the folder, which keeps its PlayerPrefs between starts.</summary>
     public static string[] In(string folder, params string[] commands)
