@@ -133,7 +133,7 @@ static class Program
         return player;
     }
 
-    static GameObject Collider(string name, string tag, Vector3 position)
+    static GameObject BoxObject(string name, string tag, Vector3 position)
     {
         var o = new GameObject(name) { tag = tag };
         o.transform.position = position;
@@ -153,8 +153,8 @@ static class Program
     static void LevelTwo()
     {
         var player = Player();
-        Collider("Hayalet", "Hayalet", new Vector3(0, 0, 15));
-        Collider("Box", "Untagged", new Vector3(3, 0, 5));
+        BoxObject("Hayalet", "Hayalet", new Vector3(0, 0, 15));
+        BoxObject("Box", "Untagged", new Vector3(3, 0, 5));
         Script<TwoDil>();
         Script<NoteTwo>();
         Script<GhostOne>(g => { g.LookScript = g.ControlScript = player; g.basmasigereken = 10; g.artishizi = 1; g.sonsure = 5; });
