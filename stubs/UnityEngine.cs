@@ -258,16 +258,11 @@ namespace UnityEngine
         public static int height => 1920;
     }
 
+    /// <summary>Where a label is drawn; drawing is the engine's, so nothing keeps it.</summary>
     public struct Rect
     {
-        public float x, y, width, height;
-
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
     }
 
