@@ -1,18 +1,18 @@
 using System.IO;
 using Xunit;
 
-/// <summary>One test a job, J1 to J9, played through the example.</summary>
+/// <summary>One test a job, played through the example.</summary>
 public class JobTests
 {
     [Fact]
-    public void J1_ChosenLanguageWritesTheTexts()
+    public void ChosenLanguageWritesTheTexts()
     {
         var screens = Play.Fresh("tap StoryDil Tr", "show");
         Assert.Contains("StoryDil.TextBA [Text] \"Hey walter nasılsın?\"", screens[0]);
     }
 
     [Fact]
-    public void J2_LanguageMenuShowsOnTheFirstLaunchOnly()
+    public void LanguageMenuShowsOnTheFirstLaunchOnly()
     {
         string folder = Directory.CreateTempSubdirectory().FullName;
         Assert.Contains("MenuStart.menuStart []", Play.In(folder, "show")[0]);
@@ -20,7 +20,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3_PlayLoadsLevelTwoBehindTheLoadingScreen()
+    public void PlayLoadsLevelTwoBehindTheLoadingScreen()
     {
         var screens = Play.Fresh("tap LevelAtlama Play", "wait 0.5", "show", "wait 2", "show");
         Assert.Contains("LoadingEkrani [LoadingEkrani, Image, Image, Text] \"Loading.. % 90\"", screens[0]);
@@ -29,7 +29,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J4_EnoughTapsFreeTheCaughtPlayer()
+    public void EnoughTapsFreeTheCaughtPlayer()
     {
         var screens = Play.Fresh(Play.ToLevelTwo, "enter GhostOne", "show", Play.Taps(10), "show");
         Assert.Contains("Player [BoxCollider, FP_Controller (off), FP_CameraLook (off), HayaletRaycast]", screens[0]);
@@ -39,7 +39,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J5_EnteringTheCryZoneStartsTheChase()
+    public void EnteringTheCryZoneStartsTheChase()
     {
         var screen = Play.Fresh(Play.ToLevelThree, "enter GhostCry", "show")[0];
         Assert.Contains("GhostCry [GhostCry, Animator [walk], AI_System, GhostCryDes, BoxCollider]", screen);
@@ -49,7 +49,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_ZonesRevealTheirObjects()
+    public void ZonesRevealTheirObjects()
     {
         var screen = Play.Fresh(Play.ToLevelThree, "enter KutuAktive", "enter GhostAktive", "show")[0];
         Assert.Contains("KutuAktive.Kutular []", screen);
@@ -58,13 +58,13 @@ public class JobTests
     }
 
     [Fact]
-    public void J7_GhostIsSeenWithinTenUnits()
+    public void GhostIsSeenWithinTenUnits()
     {
         Assert.Contains("HayaletRaycast.Ghost []", Play.Fresh(Play.ToLevelTwo, "move Player 0 0 6", "show")[0]);
     }
 
     [Fact]
-    public void J8_NoteShowsAndClosesAndGhostSoundStarts()
+    public void NoteShowsAndClosesAndGhostSoundStarts()
     {
         var screens = Play.Fresh(Play.ToLevelTwo, "show", "tap NoteTwo NoteClose", "show", "tap LevelAtlama PlayTwo", "wait 2", "show");
         Assert.Contains("NoteTwo.NoteCanvas []", screens[0]);
@@ -73,7 +73,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J9_FrameTimeCounterShows()
+    public void FrameTimeCounterShows()
     {
         Assert.EndsWith("label: 16.7 ms (60 fps)", Play.Fresh(Play.ToLevelTwo, "show")[0]);
     }

@@ -4,7 +4,7 @@ using Xunit;
 public class RuleTests
 {
     [Fact]
-    public void J1_TextsStayAsAuthoredUntilChosenAndTheChoiceHoldsInTheNextScene()
+    public void TextsStayAsAuthoredUntilChosenAndTheChoiceHoldsInTheNextScene()
     {
         var screens = Play.Fresh("show", "tap StoryDil En", Play.ToLevelTwo, "show");
         Assert.Contains("StoryDil.TextAA [Text] \"TextAA\"", screens[0]);
@@ -12,7 +12,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void J3_SceneIsLetInOnlyOnceTheScreenIsOpaque()
+    public void SceneIsLetInOnlyOnceTheScreenIsOpaque()
     {
         var screens = Play.Fresh("tap LevelAtlama Play", "wait 0.7", "show", "wait 0.2", "show");
         Assert.Contains("StoryDil [StoryDil]", screens[0]);
@@ -22,7 +22,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void J3_EachButtonReachesItsOwnScene()
+    public void EachButtonReachesItsOwnScene()
     {
         var screens = Play.Fresh(Play.ToLevelThree, "show", "tap LevelAtlama PlayThree", "wait 2", "show",
             "tap LevelAtlama LevelFour", "wait 2", "show", Play.ToLevelTwo, "tap LevelAtlama PlayMenu", "wait 2", "show");
@@ -33,7 +33,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void J4_BoxIsIgnoredAndTooFewTapsEndInTheDeadScreen()
+    public void BoxIsIgnoredAndTooFewTapsEndInTheDeadScreen()
     {
         var screens = Play.Fresh(Play.ToLevelTwo, "enter GhostOne Box", "show", "enter GhostOne", Play.Taps(9), "wait 5", "show");
         Assert.Contains("Player [BoxCollider, FP_Controller, FP_CameraLook, HayaletRaycast]", screens[0]);
@@ -43,7 +43,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void J5_CryingGhostStaysUntilTheDespawnerTimeIsUp()
+    public void CryingGhostStaysUntilTheDespawnerTimeIsUp()
     {
         var screens = Play.Fresh(Play.ToLevelThree, "wait 9", "enter GhostCry", "wait 9.5", "show", "wait 1", "show");
         Assert.Contains("GhostCry [GhostCry", screens[0]);
@@ -51,7 +51,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void J6_ZoneThatRemovesItselfFiresOnce()
+    public void ZoneThatRemovesItselfFiresOnce()
     {
         var screen = Play.Fresh(Play.ToLevelTwo, "enter Sandalyeler", "enter Sandalyeler", "show")[0];
         Assert.StartsWith("can't follow 'enter Sandalyeler': no such object: Sandalyeler", screen);
@@ -59,7 +59,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void J7_GhostStaysHiddenBeyondTenUnitsOrBehindTheBox()
+    public void GhostStaysHiddenBeyondTenUnitsOrBehindTheBox()
     {
         var screens = Play.Fresh(Play.ToLevelTwo, "move Player 0 0 4", "show", "move Box 0 0 10", "move Player 0 0 6", "show");
         Assert.DoesNotContain("HayaletRaycast.Ghost", screens[0]);
