@@ -42,8 +42,8 @@ ghost ("walk");
 
 }
 
-void ghost(string direction)
+void ghost(string trigger)
 {
-anim.SetTrigger(direction);
+anim.SetTrigger(trigger);
 }
 }
